@@ -1,0 +1,9 @@
+namespace RALRABEX
+{
+    /// <summary>
+    /// The navigation context a BrowserExtendedNavigatingEventArgs carries.
+    /// </summary>
+    public enum UrlContext
+    {
+    }
+}
