@@ -1,6 +1,7 @@
 // Stand-in for the ERP's sign-in web service, RALRABEX_WebRequest.aspx on the hosts the gateway
 // names. The gateway reaches it through http_proxy=http://127.0.0.1:PORT, so its host names stay.
-// Every answer is computed from the request (the JSON of classERP_GatewayData) and a data file.
+// Every answer is computed from the request (the JSON of classERP_GatewayData) and a data file,
+// read again for each request.
 // Usage: mono ERPWebService.exe PORT DATAFILE. Each request is printed as "PARAM JSON".
 using System;
 using System.Collections.Generic;
@@ -67,7 +68,6 @@ namespace ERPWebService
         static void Main(string[] args)
         {
             JavaScriptSerializer json = new JavaScriptSerializer();
-            data = json.Deserialize<ErpData>(File.ReadAllText(args[1]));
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://*:" + args[0] + "/");
             listener.Start();
@@ -75,6 +75,7 @@ namespace ERPWebService
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
+                data = json.Deserialize<ErpData>(File.ReadAllText(args[1]));
                 string body = new StreamReader(context.Request.InputStream, Encoding.ASCII).ReadToEnd();
                 classERP_GatewayData request = json.Deserialize<classERP_GatewayData>(body) ?? new classERP_GatewayData();
                 Console.WriteLine(request.PARAM + " " + body);
@@ -83,6 +84,7 @@ namespace ERPWebService
                     : Page(Path.GetFileNameWithoutExtension(context.Request.Url.AbsolutePath));
                 byte[] bytes = Encoding.ASCII.GetBytes(answer);
                 context.Response.ContentLength64 = bytes.Length;
+                context.Response.KeepAlive = false;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.Close();
             }

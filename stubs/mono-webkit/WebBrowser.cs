@@ -1,8 +1,9 @@
 // Stand-in for the browser engine behind System.Windows.Forms.WebBrowser. Mono's own engine needs a
 // Gecko library that this machine does not have; Mono loads this assembly instead when
 // MONO_BROWSER_ENGINE=webkit is set and mono-webkit.dll lies beside the program. It draws nothing:
-// navigating keeps the address and raises the load events, so the control has a Document and raises
-// Navigating, Navigated and DocumentCompleted; Document.Write keeps the text. All else is a default.
+// navigating (and reloading) keeps the address and raises the load events, so the control has a
+// Document and raises Navigating, Navigated and DocumentCompleted; Document.Write keeps the text.
+// All else is a default.
 using System;
 using Mono.WebBrowser;
 using Mono.WebBrowser.DOM;
@@ -58,8 +59,8 @@ namespace Mono.WebKit
         public void Go(int index) { }
         public void Go(int index, bool relative) { }
         public void Home() { }
-        public void Reload() { }
-        public void Reload(ReloadOption option) { }
+        public void Reload() { Go(document.Url); }
+        public void Reload(ReloadOption option) { Go(document.Url); }
         public void Stop() { }
         public bool CanGoBack { get { return false; } }
         public bool CanGoForward { get { return false; } }
