@@ -92,7 +92,7 @@ namespace System.Management
                         string name = Path.GetFileName(dir);
                         string index = Read(dir + "/ifindex");
                         string mac = Read(dir + "/address");
-                                                adapters.Rows.Add("[" + index.PadLeft(8, '0') + "] " + name, name, name, index, index,
+                        adapters.Rows.Add("[" + index.PadLeft(8, '0') + "] " + name, name, name, index, index,
                             mac == null || mac.Trim('0', ':') == "" ? null : mac.ToUpperInvariant(),
                             Read(dir + "/mtu"), (Read(dir + "/operstate") == "up").ToString(), host, Field((Read(dir + "/device/uevent") ?? "").Replace("=", ":"), "DRIVER"));
                     }
