@@ -1,7 +1,8 @@
 // Stand-in for the ERP's sign-in web service, RALRABEX_WebRequest.aspx on the hosts the gateway
 // names. The gateway reaches it through http_proxy=http://127.0.0.1:PORT, so its host names stay.
 // Every answer is computed from the request (the JSON of classERP_GatewayData) and a data file,
-// read again for each request.
+// read again for each request. Each connection is kept open, and its requests answered, until the
+// client closes it; connections are served side by side.
 // Usage: mono ERPWebService.exe PORT DATAFILE. Each request is printed as "PARAM JSON".
 using System;
 using System.Collections.Generic;
@@ -9,8 +10,10 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Web.Script.Serialization;
 
 namespace ERPWebService
@@ -63,31 +66,79 @@ namespace ERPWebService
 
     class Program
     {
+        [ThreadStatic]
         static ErpData data;
 
         static void Main(string[] args)
         {
-            JavaScriptSerializer json = new JavaScriptSerializer();
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://*:" + args[0] + "/");
+            TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
             listener.Start();
             Console.WriteLine("ERP web service stand-in on port " + args[0]);
             while (true)
             {
-                HttpListenerContext context = listener.GetContext();
-                data = json.Deserialize<ErpData>(File.ReadAllText(args[1]));
-                string body = new StreamReader(context.Request.InputStream, Encoding.ASCII).ReadToEnd();
-                classERP_GatewayData request = json.Deserialize<classERP_GatewayData>(body) ?? new classERP_GatewayData();
-                Console.WriteLine(request.PARAM + " " + body);
-                string answer = context.Request.Url.AbsolutePath.EndsWith("/RALRABEX_WebRequest.aspx", StringComparison.OrdinalIgnoreCase)
-                    ? Answer(request, context.Request.Url.Host)
-                    : Page(Path.GetFileNameWithoutExtension(context.Request.Url.AbsolutePath));
-                byte[] bytes = Encoding.ASCII.GetBytes(answer);
-                context.Response.ContentLength64 = bytes.Length;
-                context.Response.KeepAlive = false;
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                context.Response.Close();
+                TcpClient client = listener.AcceptTcpClient();
+                new Thread(() => Serve(client, args[1])) { IsBackground = true }.Start();
             }
+        }
+
+        /// <summary>
+        /// Answers each request that comes on the connection, keeping it open until the client closes
+        /// it: the request line, the headers and a body of Content-Length bytes.
+        /// </summary>
+        static void Serve(TcpClient client, string dataFile)
+        {
+            JavaScriptSerializer json = new JavaScriptSerializer();
+            using (client)
+            using (NetworkStream stream = client.GetStream())
+            {
+                BufferedStream input = new BufferedStream(stream);
+                try
+                {
+                    string requestLine;
+                    while (!string.IsNullOrEmpty(requestLine = ReadLine(input)))
+                    {
+                        Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                        for (string header = ReadLine(input); !string.IsNullOrEmpty(header); header = ReadLine(input))
+                            headers[header.Substring(0, header.IndexOf(':'))] = header.Substring(header.IndexOf(':') + 1).Trim();
+                        string length;
+                        byte[] content = new byte[headers.TryGetValue("Content-Length", out length) ? int.Parse(length) : 0];
+                        for (int read = 0, got; read < content.Length; read += got)
+                            if ((got = input.Read(content, read, content.Length - read)) == 0)
+                                return;
+                        string host;
+                        Uri url = new Uri(new Uri("http://" + (headers.TryGetValue("Host", out host) ? host : "localhost")), requestLine.Split(' ')[1]);
+
+                        data = json.Deserialize<ErpData>(File.ReadAllText(dataFile));
+                        string body = Encoding.ASCII.GetString(content);
+                        classERP_GatewayData request = json.Deserialize<classERP_GatewayData>(body) ?? new classERP_GatewayData();
+                        Console.WriteLine(request.PARAM + " " + body);
+                        string answer = url.AbsolutePath.EndsWith("/RALRABEX_WebRequest.aspx", StringComparison.OrdinalIgnoreCase)
+                            ? Answer(request, url.Host)
+                            : Page(Path.GetFileNameWithoutExtension(url.AbsolutePath));
+                        byte[] bytes = Encoding.ASCII.GetBytes(answer);
+                        byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/plain\r\nContent-Length: " + bytes.Length + "\r\n\r\n");
+                        stream.Write(head, 0, head.Length);
+                        stream.Write(bytes, 0, bytes.Length);
+                    }
+                }
+                catch (IOException)
+                {
+                    // the client reset the connection
+                }
+            }
+        }
+
+        /// <summary>One line of the request without its CR LF; null when the connection has closed.</summary>
+        static string ReadLine(Stream input)
+        {
+            StringBuilder line = new StringBuilder();
+            for (int next = input.ReadByte(); next != '\n'; next = input.ReadByte())
+            {
+                if (next < 0)
+                    return null;
+                line.Append((char)next);
+            }
+            return line.ToString().TrimEnd('\r');
         }
 
         static string Page(string name)
