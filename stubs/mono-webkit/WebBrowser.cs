@@ -1,9 +1,9 @@
 // Stand-in for the browser engine behind System.Windows.Forms.WebBrowser. Mono's own engine needs a
 // Gecko library that this machine does not have; Mono loads this assembly instead when
 // MONO_BROWSER_ENGINE=webkit is set and mono-webkit.dll lies beside the program. It draws nothing:
-// navigating (and reloading) keeps the address and raises the load events, so the control has a
-// Document and raises Navigating, Navigated and DocumentCompleted; Document.Write keeps the text.
-// All else is a default.
+// navigating (and reloading) keeps the address, taken as http:// when it has no scheme as an engine
+// takes a typed one, and raises the load events, so the control has a Document and raises
+// Navigating, Navigated and DocumentCompleted; Document.Write keeps the text. All else is a default.
 using System;
 using Mono.WebBrowser;
 using Mono.WebBrowser.DOM;
@@ -24,7 +24,8 @@ namespace Mono.WebKit
 
         public void Go(string url)
         {
-            document.Url = string.IsNullOrEmpty(url) ? "about:blank" : url;
+            Uri absolute;
+            document.Url = string.IsNullOrEmpty(url) ? "about:blank" : Uri.TryCreate(url, UriKind.Absolute, out absolute) ? url : "http://" + url;
             LoadStartedEventArgs started = new LoadStartedEventArgs(document.Url, "");
             if (LoadStarted != null)
                 LoadStarted(this, started);

@@ -22,9 +22,9 @@ namespace RALRABEX.Tests
                 Assert.Equal("http://erp.example/start", address.Text);
                 Assert.True(page.ScriptErrorsSuppressed);
 
-                address.Text = "http://erp.example/orders";
+                address.Text = "erp.example/orders";
                 ((Button)browser.Controls.Find("goButton", true).Single()).PerformClick();
-                Assert.Equal("http://erp.example/orders", page.Url.ToString());
+                Assert.Equal("http://erp.example/orders", address.Text);
                 address.Text = "http://erp.example/stock";
                 Ui.Press(address, '\r');
                 Assert.Equal("http://erp.example/stock", page.Url.ToString());
