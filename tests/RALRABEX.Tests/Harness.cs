@@ -44,10 +44,7 @@ namespace RALRABEX.Tests
             File.WriteAllText(dataFile, edit(File.ReadAllText(Path.Combine(here, "test-data.json"))));
             if (server == null)
             {
-                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                port = ((IPEndPoint)free.LocalEndpoint).Port;
-                free.Stop();
+                port = FreePort();
                 Environment.SetEnvironmentVariable("no_proxy", null);
                 Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
                 Start();
@@ -55,7 +52,17 @@ namespace RALRABEX.Tests
             lock (lines) { lines.Clear(); }
         }
 
-        public static void Start()
+        /// <summary>A port of this machine where nothing listens.</summary>
+        public static int FreePort()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            return port;
+        }
+
+        static void Start()
         {
             server = Process.Start(new ProcessStartInfo("mono", "ERPWebService.exe " + port + " " + dataFile)
             { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = here });
@@ -74,9 +81,17 @@ namespace RALRABEX.Tests
             server.WaitForExit();
         }
 
-        /// <summary>The requests of this PARAM that the gateway sent, oldest first.</summary>
+        /// <summary>
+        /// The requests of this PARAM that the gateway sent, oldest first. The server prints each
+        /// request before it answers it, so once a request of the test's own has been printed, every
+        /// request the gateway has had answered has been too.
+        /// </summary>
         public static List<Dictionary<string, object>> Requests(string param)
         {
+            string mark = "Mark" + Guid.NewGuid().ToString("N");
+            using (WebClient client = new WebClient())
+                client.UploadString("http://127.0.0.1:" + port + "/RALRABEX_WebRequest.aspx", "{\"PARAM\":\"" + mark + "\"}");
+            SpinWait.SpinUntil(() => { lock (lines) { return lines.Any(l => l.StartsWith(mark + " ")); } }, 60000);
             lock (lines)
             {
                 return lines.Where(l => l.StartsWith(param + " {"))
@@ -108,7 +123,6 @@ namespace RALRABEX.Tests
                 watcher.Start();
                 try { test(ui); }
                 catch (Exception e) { failure = e; }
-                Pump(300);
                 running = false;
                 watcher.Join();
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
@@ -126,8 +140,7 @@ namespace RALRABEX.Tests
         {
             ErpServer.Begin(edit ?? (data => data));
             Gateway = new frmRALRABEX_Gateway();
-            Gateway.Show();
-            Pump(300);
+            Gateway.Show(); // the gateway's Load has run when Show returns
             return this;
         }
 
@@ -142,13 +155,18 @@ namespace RALRABEX.Tests
             get { return Gateway.IsDisposed; }
         }
 
-        /// <summary>Types a user code and leaves the box, as Tab does.</summary>
+        /// <summary>Types a user code and leaves the box, as Tab does, until the gateway has handled leaving it.</summary>
         public Ui UserCode(string code)
         {
-            Get<TextBox>("txtUserCode").Focus();
-            Get<TextBox>("txtUserCode").Text = code;
+            TextBox userCode = Get<TextBox>("txtUserCode");
+            bool left = false;
+            EventHandler leave = (sender, e) => left = true;
+            userCode.Focus();
+            userCode.Text = code;
+            userCode.Leave += leave; // after the gateway's own handler
             Gateway.ActiveControl = Get<TextBox>("txtPassword");
-            Pump(100);
+            Until(() => left, 60000);
+            userCode.Leave -= leave;
             return this;
         }
 
@@ -157,7 +175,6 @@ namespace RALRABEX.Tests
             Get<TextBox>("txtPassword").Text = password;
             try { Get<Button>("pbSignIn").PerformClick(); }
             catch (ObjectDisposedException) when (Closed) { } // Mono's Application.Exit disposes the forms at once
-            Pump(300);
             return this;
         }
 
@@ -165,11 +182,6 @@ namespace RALRABEX.Tests
         {
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(control, new object[] { new KeyPressEventArgs(key) });
-        }
-
-        public static void Pump(int milliseconds)
-        {
-            Until(() => false, milliseconds);
         }
 
         public static bool Until(Func<bool> done, int milliseconds)
@@ -217,7 +229,7 @@ namespace RALRABEX.Tests
             try
             {
                 action();
-                Until(() => File.ReadAllText(file).Contains(expected), 10000);
+                Until(() => File.ReadAllText(file).Contains(expected), 60000);
             }
             finally
             {

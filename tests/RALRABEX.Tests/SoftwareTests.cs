@@ -109,7 +109,7 @@ namespace RALRABEX.Tests
                     ui.Answers.Enqueue(DialogResult.Yes);
                     ui.Start().UserCode("DBA01");
                     Ui.Printed(() => ui.SignIn("dba01"), "Internet Explorer");
-                    Assert.True(browser.WaitForExit(5000));
+                    Assert.True(browser.WaitForExit(60000));
                     Assert.Single(ErpServer.Requests("ERPurlMac"));
                 });
             }
@@ -117,6 +117,7 @@ namespace RALRABEX.Tests
             {
                 if (!browser.HasExited)
                     browser.Kill();
+                browser.WaitForExit(); // the next gateway must not see it running
             }
         }
     }

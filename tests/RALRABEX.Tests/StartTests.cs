@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,7 +31,8 @@ namespace RALRABEX.Tests
         public void Start_WithServerDown_SaysNotRespondingAndExits()
         {
             ErpServer.Begin(data => data);
-            ErpServer.Stop();
+            IWebProxy server = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ErpServer.FreePort()); // the other tests' server and connections stay as they are
             try
             {
                 Ui.Run(ui =>
@@ -42,7 +44,7 @@ namespace RALRABEX.Tests
             }
             finally
             {
-                ErpServer.Start();
+                WebRequest.DefaultWebProxy = server;
             }
         }
 
@@ -64,6 +66,7 @@ namespace RALRABEX.Tests
             finally
             {
                 other.Kill();
+                other.WaitForExit(); // the next gateway must not see it running
             }
         }
     }
