@@ -59,7 +59,7 @@ namespace RALRABEX.Tests
                 ui.Start(data => data.Replace("\"CurrentVersion\": \"3.0.0.2\"", "\"CurrentVersion\": \"3.0.1.0\"")).UserCode("U1001");
                 string printed = Ui.Printed(() => ui.SignIn("sales1"), "Internet Explorer");
                 Assert.Equal(new[] { "[Update]: A new version of the QUARAVIO ERP Gateway is available and will be installed now." }, ui.Boxes);
-                Assert.Contains("Internet Explorer: HTTP://WWW.ERP-PRIMARY.EXAMPLE/SETUP/RALRABEX/SETUP.EXE", printed);
+                Assert.Contains("Internet Explorer: http://www.erp-primary.example/Setup/RALRABEX/setup.exe", printed);
                 Assert.True(ui.Closed);
                 Assert.Empty(ErpServer.Requests("ERP_Access"));
             });

@@ -58,11 +58,11 @@ namespace RALRABEX.Tests
             string folder = Path.Combine(Path.GetTempPath(), "ralrabex-tools");
             Directory.CreateDirectory(folder + "/macro");
             Directory.CreateDirectory(folder + "/autoclick");
-            File.WriteAllText(folder + "/macro/RECORDER.CFG", "MODE=MACRO-RECORDER");
+            File.WriteAllText(folder + "/macro/RECORDER.CFG", "mode=macro-recorder");
             File.WriteAllText(folder + "/macro/OTHER.CFG", "MODE=NONE");
             File.WriteAllText(folder + "/autoclick/CLICK.CFG", "AUTO-CLICKER");
             Install("SOFTWARE\\QUARAVIO\\Tools\\Macro", "INSTALLPATH", folder + "/macro\\macro.exe");
-            Install("SOFTWARE\\QUARAVIO\\Tools\\Clicker", "INSTALLPATH", folder + "/autoclick\\click.exe");
+            Install("SOFTWARE\\QUARAVIO\\Tools\\Clicker", "INSTALLPATH", folder + "/autoclick");
             try
             {
                 Ui.Run(ui =>
