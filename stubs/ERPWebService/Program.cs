@@ -109,7 +109,7 @@ namespace ERPWebService
                         Uri url = new Uri(new Uri("http://" + (headers.TryGetValue("Host", out host) ? host : "localhost")), requestLine.Split(' ')[1]);
 
                         data = json.Deserialize<ErpData>(File.ReadAllText(dataFile));
-                        string body = Encoding.ASCII.GetString(content);
+                        string body = Encoding.UTF8.GetString(content);
                         classERP_GatewayData request = json.Deserialize<classERP_GatewayData>(body) ?? new classERP_GatewayData();
                         Console.WriteLine(request.PARAM + " " + body);
                         string answer = url.AbsolutePath.EndsWith("/RALRABEX_WebRequest.aspx", StringComparison.OrdinalIgnoreCase)
