@@ -43,7 +43,7 @@ namespace RALRABEX
             this.gbMessage = new System.Windows.Forms.GroupBox();
             this.progressBarWait = new System.Windows.Forms.ProgressBar();
             this.lblWait = new System.Windows.Forms.Label();
-            this.webERP_Messasge = new System.Windows.Forms.WebBrowser();
+            this.webERP_Message = new System.Windows.Forms.WebBrowser();
             this.pbLogo = new System.Windows.Forms.PictureBox();
             this.gbLogin.SuspendLayout();
             this.gbSysInfo.SuspendLayout();
@@ -281,7 +281,7 @@ namespace RALRABEX
             this.gbMessage.BackColor = System.Drawing.Color.Transparent;
             this.gbMessage.Controls.Add(this.progressBarWait);
             this.gbMessage.Controls.Add(this.lblWait);
-            this.gbMessage.Controls.Add(this.webERP_Messasge);
+            this.gbMessage.Controls.Add(this.webERP_Message);
             this.gbMessage.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.gbMessage.ForeColor = System.Drawing.Color.Black;
             this.gbMessage.Location = new System.Drawing.Point(14, 213);
@@ -316,17 +316,17 @@ namespace RALRABEX
             this.lblWait.Text = "Please Wait..";
             this.lblWait.Visible = false;
             // 
-            // webERP_Messasge
+            // webERP_Message
             // 
-            this.webERP_Messasge.IsWebBrowserContextMenuEnabled = false;
-            this.webERP_Messasge.Location = new System.Drawing.Point(7, 23);
-            this.webERP_Messasge.MinimumSize = new System.Drawing.Size(20, 20);
-            this.webERP_Messasge.Name = "webERP_Messasge";
-            this.webERP_Messasge.ScrollBarsEnabled = false;
-            this.webERP_Messasge.Size = new System.Drawing.Size(688, 217);
-            this.webERP_Messasge.TabIndex = 0;
-            this.webERP_Messasge.Url = new System.Uri("", System.UriKind.Relative);
-            this.webERP_Messasge.WebBrowserShortcutsEnabled = false;
+            this.webERP_Message.IsWebBrowserContextMenuEnabled = false;
+            this.webERP_Message.Location = new System.Drawing.Point(7, 23);
+            this.webERP_Message.MinimumSize = new System.Drawing.Size(20, 20);
+            this.webERP_Message.Name = "webERP_Message";
+            this.webERP_Message.ScrollBarsEnabled = false;
+            this.webERP_Message.Size = new System.Drawing.Size(688, 217);
+            this.webERP_Message.TabIndex = 0;
+            this.webERP_Message.Url = new System.Uri("", System.UriKind.Relative);
+            this.webERP_Message.WebBrowserShortcutsEnabled = false;
             // 
             // pbLogo
             // 

@@ -41,7 +41,7 @@ namespace RALRABEX.Tests
                 ui.Start().UserCode("NEW01");
                 Assert.Empty(ui.Get<GroupBox>("gbDivision").Controls);
                 Assert.Equal("Division_Blank", ErpServer.Requests("ERP_WebMessage").Last()["Message"]);
-                Assert.Equal("http://www.erp-primary.example/RALRABEX/Messages/Division_Blank.html", ui.Get<WebBrowser>("webERP_Messasge").Url.ToString());
+                Assert.Equal("http://www.erp-primary.example/RALRABEX/Messages/Division_Blank.html", ui.Get<WebBrowser>("webERP_Message").Url.ToString());
                 Assert.Equal("", ui.Get<TextBox>("txtUserCode").Text);
             });
         }

@@ -22,7 +22,7 @@ namespace RALRABEX.Tests
                 Assert.Equal("QUARAVIO ERP 3.0.0.2", ui.Gateway.Text);
                 Assert.Contains("Computer Name: [" + System.Environment.MachineName + "\\" + System.Environment.UserName + "]", ui.Get<TextBox>("txtSysInfo").Text);
                 Assert.NotEqual("00:00:00:00:00:00", mac);
-                Assert.Equal("http://www.erp-primary.example/RALRABEX/Messages/Message.html", ui.Get<WebBrowser>("webERP_Messasge").Url.ToString());
+                Assert.Equal("http://www.erp-primary.example/RALRABEX/Messages/Message.html", ui.Get<WebBrowser>("webERP_Message").Url.ToString());
                 Assert.Empty(ui.Boxes);
             });
         }
