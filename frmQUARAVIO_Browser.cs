@@ -30,7 +30,7 @@ namespace RALRABEX
 
         private void addressTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 goButton_Click(goButton, e);
             }
