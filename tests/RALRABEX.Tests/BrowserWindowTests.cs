@@ -5,7 +5,7 @@ using Xunit;
 
 namespace RALRABEX.Tests
 {
-    /// <summary>J7: browsing in the .NET browser window.</summary>
+    /// <summary>Browsing in the .NET browser window.</summary>
     [Collection("Gateway")]
     public class BrowserWindowTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace RALRABEX.Tests
 {
-    /// <summary>J2: picking a division when the User Code is left.</summary>
+    /// <summary>Picking a division when the User Code is left.</summary>
     [Collection("Gateway")]
     public class DivisionTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace RALRABEX.Tests
 {
-    /// <summary>J6: opening the ERP in the browser the server names.</summary>
+    /// <summary>Opening the ERP in the browser the server names.</summary>
     [Collection("Gateway")]
     public class OpenErpTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RALRABEX.Tests
 {
-    /// <summary>J3: signing in, and each way the server or the form refuses it.</summary>
+    /// <summary>Signing in, and each way the server or the form refuses it.</summary>
     [Collection("Gateway")]
     public class SignInTests
     {

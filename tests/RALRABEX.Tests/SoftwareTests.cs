@@ -9,7 +9,7 @@ using Xunit;
 
 namespace RALRABEX.Tests
 {
-    /// <summary>J4: the installed software checks during sign-in.</summary>
+    /// <summary>The installed software checks during sign-in.</summary>
     [Collection("Gateway")]
     public class SoftwareTests
     {

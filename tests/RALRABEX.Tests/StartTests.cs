@@ -7,7 +7,7 @@ using Xunit;
 
 namespace RALRABEX.Tests
 {
-    /// <summary>J1: starting the gateway.</summary>
+    /// <summary>Starting the gateway.</summary>
     [Collection("Gateway")]
     public class StartTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace RALRABEX.Tests
 {
-    /// <summary>J5: the sign-in request describes this computer.</summary>
+    /// <summary>The sign-in request describes this computer.</summary>
     [Collection("Gateway")]
     public class SystemInfoTests
     {
